@@ -389,6 +389,9 @@ namespace TypeTutor
             // Closing by any route other than Next ends the application.
             if (isExit)
             {
+                // Cleared first: Application.Exit closes this form again, and on runtimes without
+                // a guard against that re-entry it would otherwise recurse.
+                isExit = false;
                 Application.Exit();                
                 ApplicationCloser.Instance.returnToExamClient(this);
             }

@@ -1,0 +1,36 @@
+/*
+ * Stand-in for Windows, for running TypeTutor under Mono on Linux: kernel32's library calls
+ * (LoadLibrary, GetProcAddress, FreeLibrary) on dlopen, dlsym and dlclose, and the Remington
+ * keyboard driver UGkbdrv.dll's UIsmInitDll and UIsmSetKbdDrvState. The build compiles this file
+ * into libkernel32.so and copies it to lib/Remington/x86/UGkbdrv.dll; TypeTutor.dll.config maps
+ * kernel32.dll to it. The driver only prints the state it is given.
+ */
+#include <dlfcn.h>
+#include <stdio.h>
+
+void *LoadLibrary(const char *file) { return dlopen(file, RTLD_NOW); }
+
+void *GetProcAddress(void *module, const char *name) { return dlsym(module, name); }
+
+int FreeLibrary(void *module) { return dlclose(module) == 0; }
+
+/* STRUCT_DLL as TypeTutor marshals it: bools as 4-byte ints, strings as char pointers. */
+typedef struct {
+    int bHyphenation, bIsmDisable, bRomanInternational;
+    const char *cstrKbdDllName, *cstrKbdTypName;
+    int nScriptKey, nKeyboard;
+    const char *cstrScript;
+    int nRomanCase, nBilingual;
+    const char *cstrPath, *cstrLangPath;
+    int nAppCategory;
+} STRUCT_DLL;
+
+int UIsmInitDll(void) { return 1; }
+
+int UIsmSetKbdDrvState(const STRUCT_DLL *s, int flag)
+{
+    printf("UGkbdrv stand-in: script %s, keyboard %d, driver %s %s, path %s, language path %s\n",
+           s->cstrScript, s->nKeyboard, s->cstrKbdDllName, s->cstrKbdTypName, s->cstrPath, s->cstrLangPath);
+    fflush(stdout);
+    return 1;
+}

@@ -27,7 +27,20 @@ namespace ExamClient
             }
             request["openingfrm"] = this;
             request["AppInfo"] = "ExamClient|ExamClient.ClientForm|returnFromTypeTutor|1";
-            Shown += (s, e) => new CandExamDetails(request).Show();
+            Shown += (s, e) => OpenTypeTutor();
+        }
+
+        private void OpenTypeTutor()
+        {
+            try
+            {
+                new CandExamDetails(request).Show();
+            }
+            catch (ObjectDisposedException)
+            {
+                // TypeTutor closed the application while loading (no practice test, or exit after
+                // a network failure) and has already handed back.
+            }
         }
 
         /// <summary>

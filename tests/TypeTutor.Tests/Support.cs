@@ -199,8 +199,13 @@ namespace TypeTutor.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            // A dialog that no test answers would wait for ever.
+            if (!thread.Join(30000))
+            {
+                throw new TimeoutException("The test's windows did not finish within 30 seconds.");
+            }
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();

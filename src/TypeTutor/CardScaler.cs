@@ -16,8 +16,7 @@ namespace TypeTutor
         private readonly Control topBar;
         private readonly Control bottomBar;
         private readonly Size designSize;
-        private readonly Dictionary<Control, Rectangle> designBounds = new Dictionary<Control, Rectangle>();
-        private readonly Dictionary<Control, Font> designFonts = new Dictionary<Control, Font>();
+        private readonly Dictionary<Control, (Rectangle bounds, Font font)> design = new Dictionary<Control, (Rectangle, Font)>();
 
         private CardScaler(Form form, Control card, Control topBar, Control bottomBar)
         {
@@ -28,8 +27,7 @@ namespace TypeTutor
             designSize = card.Size;
             foreach (Control child in card.Controls)
             {
-                designBounds[child] = child.Bounds;
-                designFonts[child] = child.Font;
+                design[child] = (child.Bounds, child.Font);
             }
         }
 
@@ -56,11 +54,17 @@ namespace TypeTutor
             }
             card.SuspendLayout();
             card.Size = new Size((int)(designSize.Width * scale), (int)(designSize.Height * scale));
-            foreach (KeyValuePair<Control, Rectangle> child in designBounds)
+            foreach (KeyValuePair<Control, (Rectangle bounds, Font font)> child in design)
             {
-                Rectangle r = child.Value;
-                Font f = designFonts[child.Key];
+                Rectangle r = child.Value.bounds;
+                Font f = child.Value.font;
+                Font scaled = child.Key.Font;
                 child.Key.Font = new Font(f.FontFamily, f.Size * scale, f.Style, f.Unit, f.GdiCharSet);
+                // The font of an earlier fit is no longer used; the designed one is kept.
+                if (scaled != f)
+                {
+                    scaled.Dispose();
+                }
                 child.Key.Bounds = new Rectangle((int)(r.X * scale), (int)(r.Y * scale), (int)(r.Width * scale), (int)(r.Height * scale));
             }
             card.Location = new Point((width - card.Width) / 2, topBar.Height + (height - card.Height) / 2);

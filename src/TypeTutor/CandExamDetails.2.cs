@@ -127,6 +127,7 @@ namespace TypeTutor
                     var readStream =
                         new StreamReader(
                             response.GetResponseStream()).ReadToEnd();
+                    response.Close();
                     if (readStream == "2")
                     {
                         customAlert.lblHeadAlert = "Information";
@@ -195,7 +196,7 @@ namespace TypeTutor
                         GlobalVar.candID =
                             Convert.ToInt64(ds.Tables[0].Rows[0]["cand_id"].ToString());
 
-                        if (ds.Tables[0].Rows[0]["bypass_supervisor_pwd"].ToString() == "false")
+                        if (ds.Tables[0].Rows[0]["bypass_supervisor_pwd"].ToString() == "true")
                         {
                             lblSupPwd.Visible = false;
                             txtSupPwd.Visible = false;
@@ -251,8 +252,9 @@ namespace TypeTutor
                                 lblSignature.Visible = false;
                             }
                         }
-                        catch (Exception)
+                        catch (Exception imageEx)
                         {
+                            GlobalVar.log.Error(imageEx);
                         }
                         flag = true;
                     }
@@ -288,6 +290,10 @@ namespace TypeTutor
                 GlobalVar.log.Error(exc);
                 flag = false;
             }
+            finally
+            {
+                response?.Close();
+            }
         }
 
         private void btnNext_Click(object sender, EventArgs e)
@@ -304,7 +310,7 @@ namespace TypeTutor
             }
             if (flag)
             {
-                if (txtSupPwd.Text.Trim() == ds.Tables[0].Rows[0]["center_sup_pwd"].ToString() || !txtSupPwd.Visible)
+                if (!txtSupPwd.Visible || CheckSupervisorPassword(txtSupPwd.Text.Trim()))
                 {
                     var instructionPage = new InstructionPage();
                     instructionPage.Show();
@@ -338,17 +344,19 @@ namespace TypeTutor
 
         private void candDetailPnl_Paint(object sender, PaintEventArgs e)
         {
-            var blackPen = new Pen(Color.FromArgb(204, 204, 204), 1);
-            e.Graphics.DrawLine(blackPen, new Point(64, 140), new Point(700, 140));
-            e.Graphics.DrawLine(blackPen, new Point(64, 400), new Point(700, 400));
+            using (var blackPen = new Pen(Color.FromArgb(204, 204, 204), 1))
+            {
+                e.Graphics.DrawLine(blackPen, new Point(64, 140), new Point(700, 140));
+                e.Graphics.DrawLine(blackPen, new Point(64, 400), new Point(700, 400));
 
-            e.Graphics.DrawLine(blackPen, new Point(185, 140), new Point(185, 400));
+                e.Graphics.DrawLine(blackPen, new Point(185, 140), new Point(185, 400));
+            }
         }
 
         private void candPhoto_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(Pens.DarkGray, e.ClipRectangle.Left, e.ClipRectangle.Top,
-                                     e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+            var box = ((Control) sender).ClientRectangle;
+            e.Graphics.DrawRectangle(Pens.DarkGray, box.Left, box.Top, box.Width - 1, box.Height - 1);
             base.OnPaint(e);
         }
 
@@ -376,6 +384,33 @@ namespace TypeTutor
         private void btnClose_MouseLeave(object sender, EventArgs e)
         {
             btnClose.ForeColor = Color.Black;
+        }
+
+        // The server checks the password: true only for an OK reply of exactly "MATCHED".
+        private static bool CheckSupervisorPassword(string supwd)
+        {
+            try
+            {
+                var checkUri = new Uri(GlobalVar.oesAppUrl + "candidateTypingtest/checkSupervisorPassword?ceid=" +
+                                       GlobalVar.ceid + "&supwd=" + Uri.EscapeDataString(supwd));
+                var oRequest = (HttpWebRequest) WebRequest.Create(checkUri);
+                oRequest.Method = "POST";
+                oRequest.ContentType = "text/xml";
+                GlobalVar.setRequestedSessioninCookie(oRequest, checkUri);
+                using (var response = (HttpWebResponse) oRequest.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream()))
+                {
+                    return response.StatusCode == HttpStatusCode.OK && reader.ReadToEnd() == "MATCHED";
+                }
+            }
+            catch (Exception)
+            {
+                customAlert.lblHeadAlert = "Information";
+                customAlert.lblMsgAlert = "Some error occured.";
+                customAlert.alert = true;
+                customAlert.getForm.ShowDialog();
+                return false;
+            }
         }
     }
 }

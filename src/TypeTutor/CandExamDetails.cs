@@ -175,6 +175,8 @@ namespace TypeTutor
                 {
                     StreamReader strm = new System.IO.StreamReader(httpResp.GetResponseStream());
                     String str = strm.ReadToEnd();
+                    // Closed before the next request reuses httpResp, so its connection is freed.
+                    httpResp.Close();
                     // A reply of exactly "dummy" means no practice test has been taken. In that
                     // case flag is never set, so Next shows only the administrator error.
                     if (str == "dummy")
@@ -237,10 +239,10 @@ namespace TypeTutor
                         GlobalVar.atmptNo = Convert.ToInt64(lblAtmptNo.Text);
                         GlobalVar.examEventID = Convert.ToInt64(ds.Tables[0].Rows[0]["event_id"].ToString());
                         GlobalVar.candID = Convert.ToInt64(ds.Tables[0].Rows[0]["cand_id"].ToString());
-                        // Only the exact string "false" hides the password row. Any other value,
-                        // including "False", keeps it visible, and btnNext then checks the
-                        // password.
-                        if (ds.Tables[0].Rows[0]["bypass_supervisor_pwd"].ToString() == "false")
+                        // Only the exact string "true" bypasses the password and hides its row.
+                        // Any other value, including "True", keeps it visible, and btnNext then
+                        // checks the password.
+                        if (ds.Tables[0].Rows[0]["bypass_supervisor_pwd"].ToString() == "true")
                         {
                             lblSupPwd.Visible = false;
                             txtSupPwd.Visible = false;
@@ -248,8 +250,8 @@ namespace TypeTutor
                         GlobalVar.hide_result = ds.Tables[0].Rows[0]["hide_result"].ToString();
                         GlobalVar.testDuration = Convert.ToInt32(ds.Tables[0].Rows[0]["test_dur"].ToString());
 
-                        // Failures while fetching the photo or signature are swallowed, so flag is
-                        // still set below even when an image is missing.
+                        // Failures while fetching the photo or signature are logged and go no
+                        // further, so flag is still set below even when an image is missing.
                         try
                         {
                             pic = ds.Tables[0].Rows[0]["cand_photo"].ToString();
@@ -295,8 +297,9 @@ namespace TypeTutor
                                 lblSignature.Visible = false;
                             }
                         }
-                        catch (Exception)
+                        catch (Exception imageEx)
                         {
+                            GlobalVar.log.Error(imageEx);
                         }
 
                         // This is the only place flag becomes true, and btnNext opens the
@@ -340,6 +343,10 @@ namespace TypeTutor
                 // Any non-network failure, such as a missing column or a non-numeric id, leaves
                 // flag false.
                 flag = false;
+            }
+            finally
+            {
+                httpResp?.Close();
             }
         }
 
@@ -428,9 +435,10 @@ namespace TypeTutor
         }        
         private void candPhoto_Paint(object sender, PaintEventArgs e)
         {
-            // This handler is shared by candPhoto and candSign. The -1 keeps the right and bottom
-            // edges inside the drawn area.
-            e.Graphics.DrawRectangle(Pens.DarkGray, e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+            // This handler is shared by candPhoto and candSign. The border follows the box itself,
+            // not the part being repainted; the -1 keeps the right and bottom edges inside it.
+            Rectangle box = ((Control)sender).ClientRectangle;
+            e.Graphics.DrawRectangle(Pens.DarkGray, box.Left, box.Top, box.Width - 1, box.Height - 1);
             base.OnPaint(e);
         }
 

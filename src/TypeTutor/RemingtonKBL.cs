@@ -116,6 +116,9 @@ namespace TypeTutor
                 pAddressOfUIsmSetKbdDrvState = NativeMethods.GetProcAddress(pDll, "UIsmSetKbdDrvState");
                 fn_pUIsmSetKbdDrvState = Marshal.GetDelegateForFunctionPointer(pAddressOfUIsmSetKbdDrvState,
                                                               typeof(UIsmSetKbdDrvState)) as UIsmSetKbdDrvState;
+                // Bound the same way; unloadRemingtonLayout calls it before freeing the DLL.
+                fn_puismexitdll = Marshal.GetDelegateForFunctionPointer(NativeMethods.GetProcAddress(pDll, "UIsmExitDll"),
+                                                              typeof(UIsmExitDll)) as UIsmExitDll;
 
             
 
@@ -167,8 +170,9 @@ namespace TypeTutor
             // Any WMI failure is logged and swallowed, so enabling the layout still goes ahead if
             // the helper could not be stopped.
             try {
-                ManagementObjectSearcher searcher1 = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE Name = 'ISMBasic.exe' OR Name='ISM2000.exe'");
-            foreach (ManagementObject queryObj in searcher1.Get())
+                using (ManagementObjectSearcher searcher1 = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE Name = 'ISMBasic.exe' OR Name='ISM2000.exe'"))
+                using (ManagementObjectCollection processes = searcher1.Get())
+            foreach (ManagementObject queryObj in processes)
             {
                     // GetOwner writes the owner's user name into args[0] and the domain into
                     // args[1], so the array must have two slots before the call.
@@ -182,8 +186,9 @@ namespace TypeTutor
                 {
                     // Child processes are terminated before their parent, while the parent's
                     // ProcessId still identifies them.
-                    ManagementObjectSearcher childSearcher1 = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE ParentProcessId =" + queryObj["ProcessId"].ToString());
-                    foreach (ManagementObject queryObj1 in childSearcher1.Get())
+                    using (ManagementObjectSearcher childSearcher1 = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE ParentProcessId =" + queryObj["ProcessId"].ToString()))
+                    using (ManagementObjectCollection children = childSearcher1.Get())
+                    foreach (ManagementObject queryObj1 in children)
                     {
                         queryObj1.InvokeMethod("Terminate", null);
                     }
@@ -205,12 +210,17 @@ namespace TypeTutor
 
 
         /// <summary>
-        /// Always returns true; pDll is not reset, so a second call frees the same handle again.
+        /// Always returns true. The driver's exit runs before the DLL is freed, and pDll is reset so a
+        /// second call frees nothing.
         /// </summary>
         public bool unloadRemingtonLayout()
         {
             if (pDll != IntPtr.Zero)
+            {
+                fn_puismexitdll?.Invoke();
                 NativeMethods.FreeLibrary(pDll);
+                pDll = IntPtr.Zero;
+            }
 
             return true;
         }

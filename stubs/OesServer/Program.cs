@@ -2,9 +2,9 @@
 // candidates (candidates.xml, in DataSet XML form) and a folder of user images beside it.
 // Run: mono OesServer.exe <prefix> [data file], e.g. prefix http://127.0.0.1:8085/OES/
 // A plain TCP listener serves HTTP here: Mono's HttpListener refuses the body-less POSTs
-// (no Content-Length) that Mono's HttpWebRequest sends. Each reply ends by closing the
-// connection, with no Content-Length: Mono's client then frees the connection even when the
-// caller never closes the response.
+// (no Content-Length) that Mono's HttpWebRequest sends. Each reply gives its Content-Length and
+// then closes the connection; the client's connection stays taken until the caller closes the
+// response.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -89,7 +89,7 @@ namespace OesServer
                 .GroupBy(p => Uri.UnescapeDataString(p[0])).ToDictionary(g => g.Key, g => g.First().Length > 1 ? Uri.UnescapeDataString(g.First()[1]) : "");
             int status = Answer(url.AbsolutePath.Substring(root.AbsolutePath.Length), query, cookies, candidates, out byte[] body);
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + (status == 200 ? " OK" : status == 403 ? " Forbidden" : " Not Found") +
-                "\r\nConnection: close\r\n\r\n");
+                "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
             stream.Write(body, 0, body.Length);
         }

@@ -1,9 +1,10 @@
 /*
  * Stand-in for Windows, for running TypeTutor under Mono on Linux: kernel32's library calls
  * (LoadLibrary, GetProcAddress, FreeLibrary) on dlopen, dlsym and dlclose, and the Remington
- * keyboard driver UGkbdrv.dll's UIsmInitDll and UIsmSetKbdDrvState. The build compiles this file
- * into libkernel32.so and copies it to lib/Remington/x86/UGkbdrv.dll; TypeTutor.dll.config maps
- * kernel32.dll to it. The driver only prints the state it is given.
+ * keyboard driver UGkbdrv.dll's UIsmInitDll, UIsmSetKbdDrvState and UIsmExitDll. The build
+ * compiles this file into libkernel32.so and copies it to lib/Remington/x86/UGkbdrv.dll;
+ * TypeTutor.dll.config maps kernel32.dll to it. The driver only prints the state it is given,
+ * and its exit.
  */
 #include <dlfcn.h>
 #include <stdio.h>
@@ -31,6 +32,13 @@ int UIsmSetKbdDrvState(const STRUCT_DLL *s, int flag)
 {
     printf("UGkbdrv stand-in: script %s, keyboard %d, driver %s %s, path %s, language path %s\n",
            s->cstrScript, s->nKeyboard, s->cstrKbdDllName, s->cstrKbdTypName, s->cstrPath, s->cstrLangPath);
+    fflush(stdout);
+    return 1;
+}
+
+int UIsmExitDll(void)
+{
+    printf("UGkbdrv stand-in: exit\n");
     fflush(stdout);
     return 1;
 }

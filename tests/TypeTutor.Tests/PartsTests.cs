@@ -120,7 +120,13 @@ namespace TypeTutor.Tests
         {
             RemingtonKBL kbl = new RemingtonKBL();
             Assert.Equal(0, kbl.enableRemingtonKbLayout());
-            Assert.True(kbl.unloadRemingtonLayout());
+            // The driver's exit runs before the DLL is freed, and a second unload does nothing.
+            string printed = NativeOut.Of(() =>
+            {
+                Assert.True(kbl.unloadRemingtonLayout());
+                Assert.True(kbl.unloadRemingtonLayout());
+            });
+            Assert.Equal("UGkbdrv stand-in: exit\n", printed);
 
             string driver = Path.Combine(Application.StartupPath, "lib", "Remington", "x86", "UGkbdrv.dll");
             File.Move(driver, driver + ".away");

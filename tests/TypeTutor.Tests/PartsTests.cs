@@ -120,13 +120,11 @@ namespace TypeTutor.Tests
         {
             RemingtonKBL kbl = new RemingtonKBL();
             Assert.Equal(0, kbl.enableRemingtonKbLayout());
-            // The driver's exit runs before the DLL is freed, and a second unload does nothing.
-            string printed = NativeOut.Of(() =>
-            {
-                Assert.True(kbl.unloadRemingtonLayout());
-                Assert.True(kbl.unloadRemingtonLayout());
-            });
-            Assert.Equal("UGkbdrv stand-in: exit\n", printed);
+            Assert.Equal("Devanagari", Environment.GetEnvironmentVariable("UGKBDRV_HOOKED"));
+            // The driver's exit runs before the DLL is freed, and a second unload frees nothing.
+            Assert.True(kbl.unloadRemingtonLayout());
+            Assert.Null(Environment.GetEnvironmentVariable("UGKBDRV_HOOKED"));
+            Assert.True(kbl.unloadRemingtonLayout());
 
             string driver = Path.Combine(Application.StartupPath, "lib", "Remington", "x86", "UGkbdrv.dll");
             File.Move(driver, driver + ".away");

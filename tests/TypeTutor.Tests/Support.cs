@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -221,39 +220,6 @@ namespace TypeTutor.Tests
         public static T Form<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();
-        }
-    }
-
-    /// <summary>
-    /// What native code, such as the driver stand-in, prints while an action runs: the process's
-    /// standard output goes to a file meanwhile.
-    /// </summary>
-    public static class NativeOut
-    {
-        [DllImport("libc")] private static extern int dup(int fd);
-        [DllImport("libc")] private static extern int dup2(int fd, int to);
-        [DllImport("libc")] private static extern int creat(string path, int mode);
-        [DllImport("libc")] private static extern int close(int fd);
-
-        public static string Of(Action action)
-        {
-            string file = Path.GetTempFileName();
-            int saved = dup(1);
-            int fd = creat(file, 0x180);
-            dup2(fd, 1);
-            close(fd);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                dup2(saved, 1);
-                close(saved);
-            }
-            string text = File.ReadAllText(file);
-            File.Delete(file);
-            return text;
         }
     }
 }

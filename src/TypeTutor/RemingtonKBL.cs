@@ -18,19 +18,19 @@ namespace TypeTutor
     {
        
 
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
-        delegate int get_kbd_name([In, Out]System.Text.StringBuilder DisplayName);
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+        delegate int get_kbd_name([In, Out]StringBuilder DisplayName);
 
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         delegate int UIsmGetKbdDrvState([In, Out] ref STRUCT_DLL s, int nflag);
 
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         delegate int UIsmInitDll();
 
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         delegate int UIsmExitDll();
 
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         delegate int UIsmSetKbdDrvState([In] ref STRUCT_DLL s, int nflag);
 
         private int nretval;
@@ -106,19 +106,16 @@ namespace TypeTutor
                     return 1;
                 }
 
-                fn_puisminitdll = Marshal.GetDelegateForFunctionPointer(pAddressOfUIsmInitDll,
-                                                              typeof(UIsmInitDll)) as UIsmInitDll;
+                fn_puisminitdll = Marshal.GetDelegateForFunctionPointer<UIsmInitDll>(pAddressOfUIsmInitDll);
               
 
 
                 // This address is not checked, so a missing export fails when the delegate is
                 // created or called and is rethrown from the catch block.
                 pAddressOfUIsmSetKbdDrvState = NativeMethods.GetProcAddress(pDll, "UIsmSetKbdDrvState");
-                fn_pUIsmSetKbdDrvState = Marshal.GetDelegateForFunctionPointer(pAddressOfUIsmSetKbdDrvState,
-                                                              typeof(UIsmSetKbdDrvState)) as UIsmSetKbdDrvState;
+                fn_pUIsmSetKbdDrvState = Marshal.GetDelegateForFunctionPointer<UIsmSetKbdDrvState>(pAddressOfUIsmSetKbdDrvState);
                 // Bound the same way; unloadRemingtonLayout calls it before freeing the DLL.
-                fn_puismexitdll = Marshal.GetDelegateForFunctionPointer(NativeMethods.GetProcAddress(pDll, "UIsmExitDll"),
-                                                              typeof(UIsmExitDll)) as UIsmExitDll;
+                fn_puismexitdll = Marshal.GetDelegateForFunctionPointer<UIsmExitDll>(NativeMethods.GetProcAddress(pDll, "UIsmExitDll"));
 
             
 
@@ -170,29 +167,29 @@ namespace TypeTutor
             // Any WMI failure is logged and swallowed, so enabling the layout still goes ahead if
             // the helper could not be stopped.
             try {
-                using (ManagementObjectSearcher searcher1 = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE Name = 'ISMBasic.exe' OR Name='ISM2000.exe'"))
-                using (ManagementObjectCollection processes = searcher1.Get())
-            foreach (ManagementObject queryObj in processes)
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE Name = 'ISMBasic.exe' OR Name='ISM2000.exe'"))
+                using (ManagementObjectCollection processes = searcher.Get())
+            foreach (ManagementObject process in processes)
             {
                     // GetOwner writes the owner's user name into args[0] and the domain into
                     // args[1], so the array must have two slots before the call.
                     string[] args = new string[2];
-                    queryObj.InvokeMethod("GetOwner", (object[])args);
-                GlobalVar.log.Info(queryObj["name"]?.ToString() + " is running of user profile :" + args[0]);
+                    process.InvokeMethod("GetOwner", args);
+                GlobalVar.log.Info(process["name"]?.ToString() + " is running of user profile :" + args[0]);
 
                     // Only the current user's copy is stopped; the user name is compared without
                     // the domain, case-sensitively.
-                    if (args[0] == System.Environment.UserName)
+                    if (args[0] == Environment.UserName)
                 {
                     // Child processes are terminated before their parent, while the parent's
                     // ProcessId still identifies them.
-                    using (ManagementObjectSearcher childSearcher1 = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE ParentProcessId =" + queryObj["ProcessId"].ToString()))
-                    using (ManagementObjectCollection children = childSearcher1.Get())
-                    foreach (ManagementObject queryObj1 in children)
+                    using (ManagementObjectSearcher childSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Process WHERE ParentProcessId =" + process["ProcessId"].ToString()))
+                    using (ManagementObjectCollection children = childSearcher.Get())
+                    foreach (ManagementObject childProcess in children)
                     {
-                        queryObj1.InvokeMethod("Terminate", null);
+                        childProcess.InvokeMethod("Terminate", null);
                     }
-                    queryObj.InvokeMethod("Terminate", null);
+                    process.InvokeMethod("Terminate", null);
                     GlobalVar.log.Info("Terminated ISM Application");
 
                 }

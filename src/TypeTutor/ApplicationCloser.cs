@@ -50,19 +50,19 @@ namespace TypeTutor
                     // and the exception is logged.
                     Assembly assembly = Assembly.Load(appInfo.Split('|')[0]);
 
-                    Type tp = assembly.GetType(appInfo.Split('|')[1]);
+                    Type openingType = assembly.GetType(appInfo.Split('|')[1]);
 
                     // The target type must expose a static iscalledBefore field, so the handback
                     // runs only while it is false.
-                    if (bool.Parse(tp.GetField("iscalledBefore").GetValue(null).ToString()) == false)
+                    if (bool.Parse(openingType.GetField("iscalledBefore").GetValue(null).ToString()) == false)
                     {
                         // The signature must match these eight types exactly. Otherwise methodInfo
                         // is null and nothing is invoked.
-                        MethodInfo methodInfo = tp.GetMethod(appInfo.Split('|')[2], new[] { typeof(Form), typeof(Form), typeof(string), typeof(object), typeof(bool), typeof(string), typeof(long), typeof(bool) });
+                        MethodInfo methodInfo = openingType.GetMethod(appInfo.Split('|')[2], new[] { typeof(Form), typeof(Form), typeof(string), typeof(object), typeof(bool), typeof(string), typeof(long), typeof(bool) });
 
                         if (methodInfo != null)
                         {
-                            var res = methodInfo.Invoke(null, new object[] { openingForm, closingForm, appInfo.Split('|')[3], GlobalVar.ceid, null, null, 0L, false });
+                            methodInfo.Invoke(null, new object[] { openingForm, closingForm, appInfo.Split('|')[3], GlobalVar.ceid, null, null, 0L, false });
                         }
                     }
                 }

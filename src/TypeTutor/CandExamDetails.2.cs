@@ -18,10 +18,10 @@ namespace TypeTutor
 
         private DataSet ds = new DataSet();
         private string exception = string.Empty;
-        private bool flag;
+        private bool detailsLoaded;
 
         private bool isExit = true;
-        private Dictionary<string, object> qParamtrs = new Dictionary<string, object>();
+        private Dictionary<string, object> requestParams = new Dictionary<string, object>();
         private int retryToConnect;
 
         private Uri uri;
@@ -32,40 +32,40 @@ namespace TypeTutor
             InitializeComponent();
         }
 
-        public CandExamDetails(Dictionary<string, object> obj)
+        public CandExamDetails(Dictionary<string, object> request)
         {
             GlobalVar.log.Info("Typing Tutor application started.");
 
-            qParamtrs = obj;
+            requestParams = request;
 
-            if (qParamtrs.ContainsKey("ceid"))
-                GlobalVar.ceid = Convert.ToInt64(qParamtrs["ceid"].ToString());
+            if (requestParams.ContainsKey("ceid"))
+                GlobalVar.ceid = Convert.ToInt64(requestParams["ceid"].ToString());
 
-            if (qParamtrs.ContainsKey("b")) GlobalVar.b = qParamtrs["b"].ToString();
+            if (requestParams.ContainsKey("b")) GlobalVar.b = requestParams["b"].ToString();
             else GlobalVar.b = string.Empty;
 
-            if (qParamtrs.ContainsKey("se")) GlobalVar.se = Convert.ToInt64(qParamtrs["se"].ToString());
+            if (requestParams.ContainsKey("se")) GlobalVar.se = Convert.ToInt64(requestParams["se"].ToString());
             else GlobalVar.se = 0;
 
-            if (qParamtrs.ContainsKey("dcid")) GlobalVar.dcid = Convert.ToInt64(qParamtrs["dcid"].ToString());
+            if (requestParams.ContainsKey("dcid")) GlobalVar.dcid = Convert.ToInt64(requestParams["dcid"].ToString());
             else GlobalVar.dcid = 0;
 
 
-            if (qParamtrs.ContainsKey("OESUrl"))
-                GlobalVar.oesAppUrl = qParamtrs["OESUrl"].ToString();
+            if (requestParams.ContainsKey("OESUrl"))
+                GlobalVar.oesAppUrl = requestParams["OESUrl"].ToString();
 
-            if (qParamtrs.ContainsKey("openingfrm"))
-                ApplicationCloser.Instance.OpeningForm = (Form) qParamtrs["openingfrm"];
+            if (requestParams.ContainsKey("openingfrm"))
+                ApplicationCloser.Instance.OpeningForm = (Form) requestParams["openingfrm"];
 
-            if (qParamtrs.ContainsKey("AppInfo"))
-                ApplicationCloser.Instance.AppInfo = qParamtrs["AppInfo"].ToString();
+            if (requestParams.ContainsKey("AppInfo"))
+                ApplicationCloser.Instance.AppInfo = requestParams["AppInfo"].ToString();
 
-            if (qParamtrs.ContainsKey("clientid"))
-                GlobalVar.clientid = Convert.ToInt64(qParamtrs["clientid"].ToString());
+            if (requestParams.ContainsKey("clientid"))
+                GlobalVar.clientid = Convert.ToInt64(requestParams["clientid"].ToString());
 
-            if (qParamtrs.ContainsKey("sessionId"))
+            if (requestParams.ContainsKey("sessionId"))
             {
-                GlobalVar.sessionId = qParamtrs["sessionId"].ToString();
+                GlobalVar.sessionId = requestParams["sessionId"].ToString();
                 GlobalVar.authCookie = new Cookie("JSESSIONID", GlobalVar.sessionId);
             }
 
@@ -101,8 +101,8 @@ namespace TypeTutor
         private void displayInfo()
         {
             HttpWebResponse response = null;
-            string filepath1 = string.Empty;
-            string filepath = string.Empty;
+            string photoPath = string.Empty;
+            string signPath = string.Empty;
             setUI();
             try
             {
@@ -124,11 +124,11 @@ namespace TypeTutor
                 response = (HttpWebResponse) oRequest.GetResponse();
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    var readStream =
+                    var examType =
                         new StreamReader(
                             response.GetResponseStream()).ReadToEnd();
                     response.Close();
-                    if (readStream == "2")
+                    if (examType == "2")
                     {
                         customAlert.lblHeadAlert = "Information";
                         customAlert.lblMsgAlert = "Please attempt atleast one Practice Test to enable Main Exam. ";
@@ -207,38 +207,38 @@ namespace TypeTutor
 
                         try
                         {
-                            filepath1 = ds.Tables[0].Rows[0]["cand_photo"].ToString();
-                            if (filepath1 != null && filepath1 != string.Empty && filepath1 != "null")
+                            photoPath = ds.Tables[0].Rows[0]["cand_photo"].ToString();
+                            if (photoPath != null && photoPath != string.Empty && photoPath != "null")
                             {
-                                filepath1 = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/" + filepath1;
+                                photoPath = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/" + photoPath;
 
-                                var webRequest1 = WebRequest.Create(filepath1);
-                                using (var webResponse1 = webRequest1.GetResponse())
-                                using (var stream1 = webResponse1.GetResponseStream())
+                                var webRequest = WebRequest.Create(photoPath);
+                                using (var webResponse = webRequest.GetResponse())
+                                using (var stream = webResponse.GetResponseStream())
                                 {
-                                    candPhoto.BackgroundImage = Image.FromStream(stream1);
+                                    candPhoto.BackgroundImage = Image.FromStream(stream);
                                 }
                             }
                             else
                             {
-                                filepath1 = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/defaultCandidate.jpg";
+                                photoPath = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/defaultCandidate.jpg";
 
-                                var webRequest1 = WebRequest.Create(filepath1);
-                                using (var webResponse1 = webRequest1.GetResponse())
-                                using (var stream1 = webResponse1.GetResponseStream())
+                                var webRequest = WebRequest.Create(photoPath);
+                                using (var webResponse = webRequest.GetResponse())
+                                using (var stream = webResponse.GetResponseStream())
                                 {
-                                    candPhoto.BackgroundImage = Image.FromStream(stream1);
+                                    candPhoto.BackgroundImage = Image.FromStream(stream);
                                 }
                             }
 
-                            filepath = ds.Tables[0].Rows[0]["cand_sign"].ToString();
-                            if (filepath != null && filepath != string.Empty && filepath != "null")
+                            signPath = ds.Tables[0].Rows[0]["cand_sign"].ToString();
+                            if (signPath != null && signPath != string.Empty && signPath != "null")
                             {
                                 candSign.Visible = true;
                                 lblSignature.Visible = true;
-                                filepath = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/" + filepath;
+                                signPath = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/" + signPath;
 
-                                var webRequest = WebRequest.Create(filepath);
+                                var webRequest = WebRequest.Create(signPath);
                                 using (var webResponse = webRequest.GetResponse())
                                 using (var stream = webResponse.GetResponseStream())
                                 {
@@ -256,7 +256,7 @@ namespace TypeTutor
                         {
                             GlobalVar.log.Error(imageEx);
                         }
-                        flag = true;
+                        detailsLoaded = true;
                     }
                 }
             }
@@ -288,7 +288,7 @@ namespace TypeTutor
             catch (Exception exc)
             {
                 GlobalVar.log.Error(exc);
-                flag = false;
+                detailsLoaded = false;
             }
             finally
             {
@@ -308,7 +308,7 @@ namespace TypeTutor
                 txtSupPwd.Focus();
                 return;
             }
-            if (flag)
+            if (detailsLoaded)
             {
                 if (!txtSupPwd.Visible || CheckSupervisorPassword(txtSupPwd.Text.Trim()))
                 {

@@ -22,10 +22,10 @@ namespace TypeTutor
         public static CandExamDetails candDetails;
         private int retryToConnect = 0;
         string exception = String.Empty;
-        private bool flag;
+        private bool detailsLoaded;
         bool isExit = true;
         Uri uri;
-        Dictionary<string, object> qParamtrs = new Dictionary<string, object>();
+        Dictionary<string, object> requestParams = new Dictionary<string, object>();
         string url = String.Empty;
         #endregion
 
@@ -45,64 +45,64 @@ namespace TypeTutor
         /// Keys b, se and dcid reset to defaults when absent. ceid, OESUrl and clientid keep their
         /// earlier GlobalVar values. Non-numeric ids make Convert.ToInt64 throw here.
         /// </summary>
-        public CandExamDetails(Dictionary<string, object> obj)
+        public CandExamDetails(Dictionary<string, object> request)
         {
             GlobalVar.log.Info("Typing Tutor application started.");
-            qParamtrs = obj;
-            if (qParamtrs.ContainsKey("ceid"))
+            requestParams = request;
+            if (requestParams.ContainsKey("ceid"))
             {
-                GlobalVar.ceid = Convert.ToInt64(qParamtrs["ceid"].ToString());
+                GlobalVar.ceid = Convert.ToInt64(requestParams["ceid"].ToString());
             }
-            if (qParamtrs.ContainsKey("b"))
+            if (requestParams.ContainsKey("b"))
             {
-                GlobalVar.b = qParamtrs["b"].ToString();
+                GlobalVar.b = requestParams["b"].ToString();
             }
             else
             {
                 GlobalVar.b = string.Empty;
             }
-            if (qParamtrs.ContainsKey("se"))
+            if (requestParams.ContainsKey("se"))
             {
-                GlobalVar.se = Convert.ToInt64(qParamtrs["se"].ToString());
+                GlobalVar.se = Convert.ToInt64(requestParams["se"].ToString());
             }
             else
             {
                 GlobalVar.se = 0;
             }
-            if (qParamtrs.ContainsKey("dcid"))
+            if (requestParams.ContainsKey("dcid"))
             {
-                GlobalVar.dcid = Convert.ToInt64(qParamtrs["dcid"].ToString());
+                GlobalVar.dcid = Convert.ToInt64(requestParams["dcid"].ToString());
             }
             else
             {
                 GlobalVar.dcid = 0;
             }
-            if (qParamtrs.ContainsKey("OESUrl"))
+            if (requestParams.ContainsKey("OESUrl"))
             {
-                GlobalVar.oesAppUrl = qParamtrs["OESUrl"].ToString();
+                GlobalVar.oesAppUrl = requestParams["OESUrl"].ToString();
             }
-            if (qParamtrs.ContainsKey("openingfrm"))
+            if (requestParams.ContainsKey("openingfrm"))
             {
-                ApplicationCloser.Instance.OpeningForm = (Form)qParamtrs["openingfrm"];
+                ApplicationCloser.Instance.OpeningForm = (Form)requestParams["openingfrm"];
             }
-            if (qParamtrs.ContainsKey("AppInfo"))
+            if (requestParams.ContainsKey("AppInfo"))
             {
-                ApplicationCloser.Instance.AppInfo = qParamtrs["AppInfo"].ToString();
+                ApplicationCloser.Instance.AppInfo = requestParams["AppInfo"].ToString();
             }
             // clientid must be stored before SetBackgroundImage below reads it.
-            if (qParamtrs.ContainsKey("clientid"))
+            if (requestParams.ContainsKey("clientid"))
             {
-                GlobalVar.clientid = Convert.ToInt64(qParamtrs["clientid"].ToString());
+                GlobalVar.clientid = Convert.ToInt64(requestParams["clientid"].ToString());
             }
             // The session id and CSRF token are kept both as strings and as cookies.
-            if (qParamtrs.ContainsKey("sessionId"))
+            if (requestParams.ContainsKey("sessionId"))
             {
-                GlobalVar.sessionId = qParamtrs["sessionId"].ToString();
+                GlobalVar.sessionId = requestParams["sessionId"].ToString();
                 GlobalVar.authCookie = new Cookie("JSESSIONID", GlobalVar.sessionId);
             }
-            if (qParamtrs.ContainsKey("csrfToken"))
+            if (requestParams.ContainsKey("csrfToken"))
             {
-                GlobalVar.csrfToken = qParamtrs["csrfToken"].ToString();
+                GlobalVar.csrfToken = requestParams["csrfToken"].ToString();
                 GlobalVar.csrfCookie = new Cookie("oescxft", GlobalVar.csrfToken);
             }
             // The session id and CSRF token are left out of this log line.
@@ -173,13 +173,13 @@ namespace TypeTutor
                 httpResp = (HttpWebResponse)httpReq.GetResponse();
                 if (httpResp.StatusCode == HttpStatusCode.OK)
                 {
-                    StreamReader strm = new System.IO.StreamReader(httpResp.GetResponseStream());
-                    String str = strm.ReadToEnd();
+                    StreamReader examTypeReader = new StreamReader(httpResp.GetResponseStream());
+                    String examType = examTypeReader.ReadToEnd();
                     // Closed before the next request reuses httpResp, so its connection is freed.
                     httpResp.Close();
                     // A reply of exactly "dummy" means no practice test has been taken. In that
-                    // case flag is never set, so Next shows only the administrator error.
-                    if (str == "dummy")
+                    // case detailsLoaded is never set, so Next shows only the administrator error.
+                    if (examType == "dummy")
                     {
                         customAlert.lblHeadAlert = "Information";
                         customAlert.lblMsgAlert = "Please attempt atleast one Practice Test to enable Main Exam. ";
@@ -201,8 +201,8 @@ namespace TypeTutor
                         httpResp = (HttpWebResponse)httpReq2.GetResponse();
                         if (httpResp.StatusCode == HttpStatusCode.OK)
                         {
-                            StreamReader sr1 = new System.IO.StreamReader(httpResp.GetResponseStream());
-                            String studResDetail = sr1.ReadToEnd();
+                            StreamReader detailsReader = new StreamReader(httpResp.GetResponseStream());
+                            String studResDetail = detailsReader.ReadToEnd();
                             // An empty body skips parsing, so ds stays without tables.
                             if (studResDetail != "")
                             {
@@ -215,7 +215,8 @@ namespace TypeTutor
                             }
                         }
                         // Only the first row of the first table is read. An empty or non-XML reply
-                        // makes these lookups throw, and the general catch then leaves flag false.
+                        // makes these lookups throw, and the general catch then leaves
+                        // detailsLoaded false.
                         GlobalVar.OESVersion = ds.Tables[0].Rows[0]["oes_version"].ToString();
                         lblVersion.Text = "v " + GlobalVar.OESVersion;
                         lblLrnrId.Text = ds.Tables[0].Rows[0]["cand_code"].ToString();
@@ -251,7 +252,8 @@ namespace TypeTutor
                         GlobalVar.testDuration = Convert.ToInt32(ds.Tables[0].Rows[0]["test_dur"].ToString());
 
                         // Failures while fetching the photo or signature are logged and go no
-                        // further, so flag is still set below even when an image is missing.
+                        // further, so detailsLoaded is still set below even when an image is
+                        // missing.
                         try
                         {
                             pic = ds.Tables[0].Rows[0]["cand_photo"].ToString();
@@ -259,7 +261,7 @@ namespace TypeTutor
                             // image is used instead.
                             if (pic != null && pic != string.Empty && pic != "null")
                             {
-                                pic = GlobalVar.oesAppUrl.ToString() + "resources/WebFiles/UserImages/" + pic;
+                                pic = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/" + pic;
                                 using (WebResponse wr = WebRequest.Create(pic).GetResponse())
                                 using (Stream stream = wr.GetResponseStream())
                                 {
@@ -268,7 +270,7 @@ namespace TypeTutor
                             }
                             else
                             {
-                                pic = GlobalVar.oesAppUrl.ToString() + "resources/WebFiles/UserImages/defaultCandidate.jpg";
+                                pic = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/defaultCandidate.jpg";
                                 using (WebResponse wr = WebRequest.Create(pic).GetResponse())
                                 using (Stream stream = wr.GetResponseStream())
                                 {
@@ -283,7 +285,7 @@ namespace TypeTutor
                             {
                                 candSign.Visible = true;
                                 lblSignature.Visible = true;
-                                sign = GlobalVar.oesAppUrl.ToString() + "resources/WebFiles/UserImages/" + sign;
+                                sign = GlobalVar.oesAppUrl + "resources/WebFiles/UserImages/" + sign;
                                 using (WebResponse wr = WebRequest.Create(sign).GetResponse())
                                 using (Stream stream = wr.GetResponseStream())
                                 {
@@ -302,9 +304,9 @@ namespace TypeTutor
                             GlobalVar.log.Error(imageEx);
                         }
 
-                        // This is the only place flag becomes true, and btnNext opens the
+                        // This is the only place detailsLoaded becomes true, and btnNext opens the
                         // instructions only when it is true.
-                        flag = true;
+                        detailsLoaded = true;
                     }
                 }
             }
@@ -316,7 +318,8 @@ namespace TypeTutor
                 customAlert.lblMsgAlert = "Network related issue. Please check LAN connection (Try : " + retryToConnect + ") " +
                                            "\nError description : " + webEx.Message + " \ndo you want to retry?";
                 customAlert.alert = false;
-                // If the user declines both retry and exit, the form stays with flag unchanged.
+                // If the user declines both retry and exit, the form stays with detailsLoaded
+                // unchanged.
                 if (customAlert.getForm.ShowDialog() == DialogResult.No)
                 {
 
@@ -341,8 +344,8 @@ namespace TypeTutor
             {
                 GlobalVar.log.Error(ex);
                 // Any non-network failure, such as a missing column or a non-numeric id, leaves
-                // flag false.
-                flag = false;
+                // detailsLoaded false.
+                detailsLoaded = false;
             }
             finally
             {
@@ -352,7 +355,8 @@ namespace TypeTutor
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            // This runs before the flag check and applies only while the password box is visible.
+            // This runs before the detailsLoaded check and applies only while the password box
+            // is visible.
             if (txtSupPwd.Text == "" && txtSupPwd.Visible == true)
             {
                 customAlert.lblHeadAlert = "Information";
@@ -363,12 +367,11 @@ namespace TypeTutor
                 txtSupPwd.Focus();
                 return;
             }
-            if (flag)
+            if (detailsLoaded)
             {
                 // The empty check above uses the untrimmed text. A password of only spaces passes
                 // it and is sent to the server as an empty string.
-                string spassword = txtSupPwd.Text.Trim();
-                if (txtSupPwd.Visible == true && CheckSupervisorPassword(spassword) == false)
+                if (txtSupPwd.Visible == true && CheckSupervisorPassword(txtSupPwd.Text.Trim()) == false)
                 {
                     customAlert.lblHeadAlert = "Information";
                     customAlert.lblMsgAlert = "Invalid supervisor password. Please try again";
@@ -378,8 +381,7 @@ namespace TypeTutor
                     txtSupPwd.Focus();
                     return;
                 }
-                InstructionPage ip = new InstructionPage();
-                ip.Show();
+                new InstructionPage().Show();
                 // isExit must be cleared before Close. Otherwise FormClosing exits the application
                 // instead of handing over to InstructionPage.
                 isExit = false;
@@ -482,12 +484,12 @@ namespace TypeTutor
         {
             HttpWebResponse httpResp = null;
             Stream respStrm = null;
-            StreamReader srtResp = null;
+            StreamReader respReader = null;
             bool status = false;
             try
             {
                 // The password is escaped for the query string, and null is sent as empty.
-                Uri uri = new Uri(GlobalVar.oesAppUrl+ "candidateTypingtest/checkSupervisorPassword?ceid=" + GlobalVar.ceid + "&supwd=" + Uri.EscapeDataString(supwd ?? string.Empty) + "");
+                Uri uri = new Uri(GlobalVar.oesAppUrl+ "candidateTypingtest/checkSupervisorPassword?ceid=" + GlobalVar.ceid + "&supwd=" + Uri.EscapeDataString(supwd ?? string.Empty));
                 HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(uri);
                 httpReq.Method = "POST";
                 httpReq.ContentType = "text/xml";
@@ -496,8 +498,8 @@ namespace TypeTutor
                 if (httpResp.StatusCode == HttpStatusCode.OK)
                 {
                     respStrm = httpResp.GetResponseStream();
-                    srtResp = new System.IO.StreamReader(respStrm);
-                    String resp = srtResp.ReadToEnd();
+                    respReader = new StreamReader(respStrm);
+                    String resp = respReader.ReadToEnd();
                     if (resp == "MATCHED")
                     {
                         status = true;
@@ -518,7 +520,7 @@ namespace TypeTutor
             finally
             {
                 // Disposal runs from the reader outward to the response.
-                srtResp?.Dispose();
+                respReader?.Dispose();
                 respStrm?.Dispose();
                 httpResp?.Dispose();
             }
